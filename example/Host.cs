@@ -42,8 +42,10 @@ public static class Host {
 			GameObject rus = Place("Button_Russian_" + letter, "Button");
 			GameObject eng = Place("Button_English_" + letter, "Button");
 			eng.transform.position = rus.transform.position;
-			rus.AddComponent<OTSprite>();
-			eng.AddComponent<OTSprite>();
+			foreach (GameObject answer in new[] { rus, eng }) {
+				answer.AddComponent<OTSprite>();
+				answer.AddComponent<AnswerButton>();
+			}
 		}
 		foreach (string name in new[] { "Title_English", "Title_Russian", "Title_Esp" })
 			Place(name).AddComponent<OTSprite>();

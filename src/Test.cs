@@ -292,9 +292,9 @@ public class Test : MonoBehaviour {
 				text_post = (TextAsset)Resources.Load("Texts/" + lang + "/postsoc" + end_n);
 				string str_desc = text_post.text;
 				
-				if (lang=="Eng") { Twitter ("Pass through the Android application: https://play.google.com/store/apps/details?id=com.WelreRix.TestOnWealth", string.Empty, "en", "en"); }
-				else if (lang=="Rus") { Twitter ("Тест на богатство пройден через приложение Android: https://play.google.com/store/apps/details?id=com.WelreRix.TestOnWealth", string.Empty, "ru", "en"); }
-				else if (lang=="Esp") { Twitter ("Pasar a través de la aplicación para Android: https://play.google.com/store/apps/details?id=com.WelreRix.TestOnWealth", string.Empty, "es", "en"); }
+				if (lang=="Eng") { Twitter (str_desc + "\nPass through the Android application: https://play.google.com/store/apps/details?id=com.WelreRix.TestOnWealth", string.Empty, "en", "en"); }
+				else if (lang=="Rus") { Twitter (str_desc + "\nТест на богатство пройден через приложение Android: https://play.google.com/store/apps/details?id=com.WelreRix.TestOnWealth", string.Empty, "ru", "en"); }
+				else if (lang=="Esp") { Twitter (str_desc + "\nPasar a través de la aplicación para Android: https://play.google.com/store/apps/details?id=com.WelreRix.TestOnWealth", string.Empty, "es", "en"); }
 			}
 			else if (name=="Button_All_tests") {
 				Application.OpenURL("https://play.google.com/store/apps/developer?id=WelreRix");
