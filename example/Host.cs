@@ -12,11 +12,11 @@ public static class Host {
 
 	public static void Main() {
 		Build();
-		Show();
+		Console.WriteLine(Screen());
 		string line;
 		while (!Application.quitCalled && (line = Console.ReadLine()) != null) {
 			Frame(line.Trim());
-			Show();
+			Console.WriteLine(Screen());
 		}
 	}
 
@@ -81,14 +81,12 @@ public static class Host {
 	}
 
 	// The shown buttons and titles, a marked answer with a *, and the question window while it is shown.
-	static void Show() {
-		string shown = string.Join(" ", GameObject.scene
+	public static string Screen() {
+		string screen = "Shown: " + string.Join(" ", GameObject.scene
 			.Where(o => o.activeSelf && (o.name.StartsWith("Button") || o.name.StartsWith("Title")))
 			.Select(o => o.name + (o.GetComponent<OTSprite>().frameIndex == 1 ? "*" : "")));
-		Console.WriteLine("Shown: " + shown);
-		if (GameObject.Find("Window_question") != null) {
-			OTSprite window = GameObject.Find("window").GetComponent<OTSprite>();
-			Console.WriteLine("Window " + window.size.y + " high at y " + window.position.y + ": " + GameObject.Find("text").GetComponent<OTTextSprite>().text);
-		}
+		if (GameObject.Find("Window_question") == null) return screen;
+		OTSprite window = GameObject.Find("window").GetComponent<OTSprite>();
+		return screen + "\nWindow " + window.size.y + " high at y " + window.position.y + ": " + GameObject.Find("text").GetComponent<OTTextSprite>().text;
 	}
 }
