@@ -184,7 +184,7 @@ public class Test : MonoBehaviour {
 				but_again_esp.gameObject.SetActive(false);
 				LoadNewTest(lang); 
 			}
-			else if (name=="Button_Russian_a" || name=="Button_English_a" || name=="Button_English_a") {
+			else if (name=="Button_Russian_a" || name=="Button_English_a") {
 				setNormalButtons();
 				// An answer needs two taps on the same button: the first only records it in
 				// currentAnswer and highlights it, the second adds its points and advances.
